@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PlayerHealth : MonoBehaviour
+{
+    public int currentHealth = 100;
+}
