@@ -21,11 +21,6 @@ public class GameTests
         return Output(Program.Main);
     }
 
-    static int Count(string output, string line)
-    {
-        return output.Split(line).Length - 1;
-    }
-
     [Fact]
     public void MenuButtons()
     {
@@ -53,7 +48,7 @@ public class GameTests
     {
         string output = Run("ShowInterstitialAd\nShowInterstitialAd\nUpdate\nShowInterstitialAd");
         Assert.StartsWith("Banner Your_Banner_AdMob_ID Top\n", output);
-        Assert.Equal(2, Count(output, Interstitial));
+        Assert.Equal(3, output.Split(Interstitial).Length);
     }
 
     [Fact]
