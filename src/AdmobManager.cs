@@ -20,6 +20,7 @@ public class AdmobManager : MonoBehaviour {
         // Only this event sets the loaded flag, so ShowInterstitialAd does nothing until a load
         // completes.
         interstitial.AdLoaded += this.AdMobPlugin_InterstitialLoaded;
+        interstitial.AdFailedToLoad += this.AdMobPlugin_InterstitialFailedToLoad;
 
         BannerShow();
         RequestInterstitialAd();
@@ -54,9 +55,9 @@ public class AdmobManager : MonoBehaviour {
     {
         AdRequest adRequestInterstitial = new AdRequest.Builder().Build();
 
-        interstitial.LoadAd(adRequestInterstitial);
-
         isInterstitialRequested = true;
+
+        interstitial.LoadAd(adRequestInterstitial);
     }
     public void ShowInterstitialAd()
     {
@@ -68,6 +69,10 @@ public class AdmobManager : MonoBehaviour {
             isInterstitialRequested = false;
 
             interstitial.Show();
+            // A shown interstitial can't load again.
+            interstitial = new GoogleMobileAds.Api.InterstitialAd(AD_UNIT_ID_TOP_BANNER);
+            interstitial.AdLoaded += this.AdMobPlugin_InterstitialLoaded;
+            interstitial.AdFailedToLoad += this.AdMobPlugin_InterstitialFailedToLoad;
         }
     }
     void OnDisable()
@@ -77,5 +82,9 @@ public class AdmobManager : MonoBehaviour {
     public void AdMobPlugin_InterstitialLoaded(object sender, System.EventArgs args)
     {
         isInterstitialLoad = true;
+    }
+    public void AdMobPlugin_InterstitialFailedToLoad(object sender, System.EventArgs args)
+    {
+        isInterstitialRequested = false;
     }
 }

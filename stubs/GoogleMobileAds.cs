@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads plugin, an ad service that is not rebuilt: a load completes
-// at once, and what would be shown is printed as one line on standard output.
+// at once, failing offline or once shown, and what would be shown is printed as one line.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -38,9 +38,11 @@ namespace GoogleMobileAds.Api
 
     public class InterstitialAd
     {
+        public static bool offline;
         private string adUnitId;
+        private bool shown;
 
-        public event EventHandler AdLoaded;
+        public event EventHandler AdLoaded, AdFailedToLoad;
 
         public InterstitialAd(string adUnitId)
         {
@@ -49,11 +51,12 @@ namespace GoogleMobileAds.Api
 
         public void LoadAd(AdRequest request)
         {
-            AdLoaded?.Invoke(this, EventArgs.Empty);
+            (offline || shown ? AdFailedToLoad : AdLoaded)?.Invoke(this, EventArgs.Empty);
         }
 
         public void Show()
         {
+            shown = true;
             Console.WriteLine("Interstitial " + adUnitId);
         }
     }

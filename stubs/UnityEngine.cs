@@ -61,18 +61,12 @@ namespace UnityEngine
 
         public void SendMessage(string methodName)
         {
-            bool received = false;
             foreach (Component component in components)
             {
                 MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                 if (method != null)
-                {
                     method.Invoke(component, null);
-                    received = true;
-                }
             }
-            if (!received)
-                Console.WriteLine("SendMessage " + methodName + " has no receiver!");
         }
     }
 
@@ -80,7 +74,6 @@ namespace UnityEngine
 
     public static class Input
     {
-        // Set by the host to the key held down; null when none is.
         public static KeyCode? heldKey;
 
         public static bool GetKey(KeyCode key)

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using UnityEngine;
+using GoogleMobileAds.Api;
 using Xunit;
 
 public class GameTests
@@ -49,6 +50,12 @@ public class GameTests
         string output = Run("ShowInterstitialAd\nShowInterstitialAd\nUpdate\nShowInterstitialAd");
         Assert.StartsWith("Banner Your_Banner_AdMob_ID Top\n", output);
         Assert.Equal(3, output.Split(Interstitial).Length);
+
+        GameObject camera = new GameObject();
+        camera.AddComponent<AdmobManager>();
+        InterstitialAd.offline = true;
+        output = Output(() => { camera.SendMessage("Start"); InterstitialAd.offline = false; camera.SendMessage("Update"); camera.SendMessage("ShowInterstitialAd"); });
+        Assert.Contains(Interstitial, output);
     }
 
     [Fact]
