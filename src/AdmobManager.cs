@@ -7,6 +7,7 @@ using GoogleMobileAds.Api;
 /// </summary>
 public class AdmobManager : MonoBehaviour {
     private GoogleMobileAds.Api.InterstitialAd interstitial;
+    private BannerView configSettings;
     private bool isInterstitialRequested = false;
     private bool isInterstitialLoad = false;
     public bool isBackInterActive = true;
@@ -45,7 +46,7 @@ public class AdmobManager : MonoBehaviour {
 
     private void BannerShow()
     {
-        var configSettings = new BannerView(AD_UNIT_ID_BANNER, GoogleMobileAds.Api.AdSize.Banner, GoogleMobileAds.Api.AdPosition.Top);
+        configSettings = new BannerView(AD_UNIT_ID_BANNER, GoogleMobileAds.Api.AdSize.Banner, GoogleMobileAds.Api.AdPosition.Top);
         AdRequest req = new AdRequest.Builder().Build();
 
         configSettings.LoadAd(req);
@@ -78,6 +79,11 @@ public class AdmobManager : MonoBehaviour {
     void OnDisable()
     {
         interstitial.AdLoaded -= this.AdMobPlugin_InterstitialLoaded;
+    }
+    void OnDestroy()
+    {
+        configSettings.Destroy();
+        interstitial.Destroy();
     }
     public void AdMobPlugin_InterstitialLoaded(object sender, System.EventArgs args)
     {

@@ -1,5 +1,5 @@
-// Stand-in for the Google Mobile Ads plugin, an ad service that is not rebuilt: a load completes
-// at once, failing offline or once shown, and what would be shown is printed as one line.
+// Stand-in for the Google Mobile Ads plugin: a load completes at once, failing offline or once
+// shown, and what would be shown is printed as one line.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -34,6 +34,10 @@ namespace GoogleMobileAds.Api
         {
             Console.WriteLine("Banner " + adUnitId + " " + position);
         }
+
+        public void Destroy()
+        {
+        }
     }
 
     public class InterstitialAd
@@ -58,6 +62,10 @@ namespace GoogleMobileAds.Api
         {
             shown = true;
             Console.WriteLine("Interstitial " + adUnitId);
+        }
+
+        public void Destroy()
+        {
         }
     }
 }
