@@ -7,7 +7,7 @@ using GoogleMobileAds.Api;
 /// </summary>
 public class AdmobManager : MonoBehaviour {
     private GoogleMobileAds.Api.InterstitialAd interstitial;
-    private BannerView configSettings;
+    private BannerView bannerView;
     private bool isInterstitialRequested = false;
     private bool isInterstitialLoad = false;
     public bool isBackInterActive = true;
@@ -46,10 +46,10 @@ public class AdmobManager : MonoBehaviour {
 
     private void BannerShow()
     {
-        configSettings = new BannerView(AD_UNIT_ID_BANNER, GoogleMobileAds.Api.AdSize.Banner, GoogleMobileAds.Api.AdPosition.Top);
+        bannerView = new BannerView(AD_UNIT_ID_BANNER, GoogleMobileAds.Api.AdSize.Banner, GoogleMobileAds.Api.AdPosition.Top);
         AdRequest req = new AdRequest.Builder().Build();
 
-        configSettings.LoadAd(req);
+        bannerView.LoadAd(req);
     }
 
     public void RequestInterstitialAd()
@@ -82,7 +82,7 @@ public class AdmobManager : MonoBehaviour {
     }
     void OnDestroy()
     {
-        configSettings.Destroy();
+        bannerView.Destroy();
         interstitial.Destroy();
     }
     public void AdMobPlugin_InterstitialLoaded(object sender, System.EventArgs args)
