@@ -13,11 +13,11 @@ public class AdmobManager : MonoBehaviour {
     public bool isBackInterActive = true;
 
     private const string AD_UNIT_ID_BANNER = "Your_Banner_AdMob_ID";
-    private const string AD_UNIT_ID_TOP_BANNER = "Your_InterStitial_AdMob_ID";
+    private const string AD_UNIT_ID_INTERSTITIAL = "Your_InterStitial_AdMob_ID";
 
     void Start()
     {
-        interstitial = new GoogleMobileAds.Api.InterstitialAd(AD_UNIT_ID_TOP_BANNER);
+        interstitial = new GoogleMobileAds.Api.InterstitialAd(AD_UNIT_ID_INTERSTITIAL);
         // Only this event sets the loaded flag, so ShowInterstitialAd does nothing until a load
         // completes.
         interstitial.AdLoaded += this.AdMobPlugin_InterstitialLoaded;
@@ -71,7 +71,7 @@ public class AdmobManager : MonoBehaviour {
 
             interstitial.Show();
             // A shown interstitial can't load again.
-            interstitial = new GoogleMobileAds.Api.InterstitialAd(AD_UNIT_ID_TOP_BANNER);
+            interstitial = new GoogleMobileAds.Api.InterstitialAd(AD_UNIT_ID_INTERSTITIAL);
             interstitial.AdLoaded += this.AdMobPlugin_InterstitialLoaded;
             interstitial.AdFailedToLoad += this.AdMobPlugin_InterstitialFailedToLoad;
         }
